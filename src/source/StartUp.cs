@@ -3,6 +3,8 @@ using Telerik.Sitefinity.Abstractions;
 using ELRANO.Sitefinity.AdminApp.GeoLocation.Services.Controllers;
 using Telerik.Sitefinity.Web.Services.Contracts.Operations;
 
+[assembly: System.Web.PreApplicationStartMethod(typeof(ELRANO.Sitefinity.AdminApp.GeoLocation.StartUp), "PreApplicationStart")]
+
 namespace ELRANO.Sitefinity.AdminApp.GeoLocation
 {
     public class StartUp
