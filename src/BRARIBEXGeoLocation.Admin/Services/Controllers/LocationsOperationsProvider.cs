@@ -22,14 +22,14 @@ namespace ELRANO.Sitefinity.AdminApp.GeoLocation.Services.Controllers
                 locationsOp.OperationType = Telerik.Sitefinity.Web.Services.Contracts.Operations.OperationType.Unbound;
                 locationsOp.IsRead = true;
 
-                var providerOp = OperationData.Create<GoogleApiKeyItem>(this.GetGoogleApiKey);
-                providerOp.OperationType = Telerik.Sitefinity.Web.Services.Contracts.Operations.OperationType.Unbound;
-                providerOp.IsRead = true;
+                var googleApiKeyOp = OperationData.Create<GoogleApiKeyItem>(this.GetGoogleApiKey);
+                googleApiKeyOp.OperationType = Telerik.Sitefinity.Web.Services.Contracts.Operations.OperationType.Unbound;
+                googleApiKeyOp.IsRead = true;
 
                 return new List<OperationData>
                 {
                     locationsOp,
-                    providerOp,
+                    googleApiKeyOp,
                 };
             }
 
