@@ -19,11 +19,11 @@ namespace ELRANO.Sitefinity.AdminApp.GeoLocation.Services.Controllers
             if (clrType == null)
             {
                 var locationsOp = OperationData.Create<IEnumerable<CountryItem>>(this.GetLocations);
-                locationsOp.OperationType = Telerik.Sitefinity.Web.Services.Contracts.Operations.OperationType.Unbound;
+                locationsOp.OperationType = OperationType.Unbound;
                 locationsOp.IsRead = true;
 
                 var googleApiKeyOp = OperationData.Create<GoogleApiKeyItem>(this.GetGoogleApiKey);
-                googleApiKeyOp.OperationType = Telerik.Sitefinity.Web.Services.Contracts.Operations.OperationType.Unbound;
+                googleApiKeyOp.OperationType = OperationType.Unbound;
                 googleApiKeyOp.IsRead = true;
 
                 return new List<OperationData>
